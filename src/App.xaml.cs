@@ -1,0 +1,4 @@
+namespace Understanding_DateTime_struct {
+    public partial class App : System.Windows.Application {
+    }
+}
