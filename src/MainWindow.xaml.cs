@@ -34,10 +34,10 @@ namespace Understanding_DateTime_Struct {
             dateTimeLongTimeString.Text = time.ToLongTimeString();
             dateTimeShortString.Text = time.ToShortDateString();
             dateTimeShortTimeString.Text = time.ToShortTimeString();
-            // An empty pattern falls back to the default pattern; an invalid custom pattern throws
-            // a FormatException that is not caught here.
-            if(type == "custom") { if(CustomDateTimeFormat.Text != "") { dateTimeToString.Text = time.ToString(CustomDateTimeFormat.Text); } else { dateTimeToString.Text = time.ToString("MMMM dd, yyyy hh:mm ss's'"); } }
-            else { dateTimeToString.Text = time.ToString("MMMM dd, yyyy hh:mm ss's'"); }
+            // An empty pattern falls back to the default pattern; an invalid custom pattern is
+            // reported in place of its result.
+            if(type == "custom") { if(CustomDateTimeFormat.Text != "") { try { dateTimeToString.Text = time.ToString(CustomDateTimeFormat.Text); } catch(System.FormatException) { dateTimeToString.Text = "Invalid format!"; } } else { dateTimeToString.Text = time.ToString("MMMM dd, yyyy HH:mm ss's'"); } }
+            else { dateTimeToString.Text = time.ToString("MMMM dd, yyyy HH:mm ss's'"); }
             dateTimeShownAs.Text = "DateTime that you're currently working with is: " + time.ToString();
             // For a time before 29 August 1995 the difference is negative, so the hours shown are
             // negative.
